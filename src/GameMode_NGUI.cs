@@ -1,0 +1,4 @@
+public enum GameMode_NGUI
+{
+    Exam
+}

@@ -1,0 +1,4 @@
+public enum GamePlace_NGUI
+{
+    Written
+}
