@@ -85,8 +85,10 @@ namespace UnityEngine
         {
             foreach (Component component in components.ToArray())
             {
+                if (!(component is MonoBehaviour))
+                    continue;
                 MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, System.Type.EmptyTypes);
-                if (component is MonoBehaviour && method != null)
+                if (method != null)
                     method.Invoke(component, BindingFlags.DoNotWrapExceptions, null, null, null);
             }
         }
