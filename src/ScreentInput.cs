@@ -118,15 +118,15 @@ public class ScreentInput : MonoBehaviour
     }
     public float getClutchInput()
     {
-        float temp = 0.0f;
+        float forwardSpeed = 0.0f;
         if (playerCar)
         {
-           temp = Vector3.Dot(playerCar.GetComponent<Rigidbody>().velocity, playerCar.forward);
+           forwardSpeed = Vector3.Dot(playerCar.GetComponent<Rigidbody>().velocity, playerCar.forward);
         }
    
         // Nearly stopped, with forward speed under 0.1, and a target gear above 3 forces the
         // clutch fully down.
-        if (Mathf.Abs(temp) < 0.1 && targetGear > 3)
+        if (Mathf.Abs(forwardSpeed) < 0.1 && targetGear > 3)
         {
             return 1.0f;
         }
