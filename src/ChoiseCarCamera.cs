@@ -40,11 +40,10 @@ public class ChoiseCarCamera : MonoBehaviour {
 
     void showCarOnFPS()
     {
-        float deltaTime = Time.deltaTime;
         if (cur_Car)
 		{
             // Spins 60 degrees per second, one full turn in 6 seconds.
-            cur_Car.Rotate(0.0f, deltaTime * 60.0f, 0.0f);
+            cur_Car.Rotate(0.0f, Time.deltaTime * 60.0f, 0.0f);
         }
     }
 

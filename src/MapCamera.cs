@@ -27,10 +27,7 @@ public class MapCamera : MonoBehaviour {
         eulers.y = eulers_Car.y;
         transform.localEulerAngles = eulers;
 
-        Vector3 position;
-        position.x = playerCar_transform.position.x;
-        position.y = playerCar_transform.position.y;
-        position.z = playerCar_transform.position.z;
+        Vector3 position = playerCar_transform.position;
         // Sits distanceWithCar units above the car, 50 by default.
         position.y += distanceWithCar;
         transform.position = position;
